@@ -107,7 +107,6 @@ namespace ShutDownTask
                 // 835-wide client area. This width crops that region, and the groups are moved
                 // into view below.
                 this.Width = 420;
-                this.Height = 445;
 
                 // The "-未設定-" item marks "no trigger yet". Set and Apply refuse to save while it
                 // is in the list, and it is removed when the first trigger is added and put back
@@ -128,7 +127,6 @@ namespace ShutDownTask
 
                 // All four schedule groups share one position, so exactly one of them must be
                 // visible at a time.
-                groupBoxAtOnce.Location = new Point(14, 274);
                 groupBoxDaily.Location = new Point(groupBoxAtOnce.Location.X, groupBoxAtOnce.Location.Y);
                 groupBoxWeekly.Location = new Point(groupBoxAtOnce.Location.X, groupBoxAtOnce.Location.Y);
                 groupBoxMonthly.Location = new Point(groupBoxAtOnce.Location.X, groupBoxAtOnce.Location.Y);
@@ -313,8 +311,6 @@ namespace ShutDownTask
                         numericUpDownMonthly.Enabled = false;
                         comboBoxMonthlyInterval01.Enabled = true;
                         comboBoxMonthlyInterval02.Enabled = true;
-                        comboBoxMonthlyInterval01.SelectedIndex = 0;
-                        comboBoxMonthlyInterval02.SelectedIndex = 0;
                         comboBoxMethod.SelectedIndex = 3; break;
                 }
             }
@@ -402,7 +398,8 @@ namespace ShutDownTask
                 {
                     comboBoxTrigger.Items.RemoveAt(comboBoxTrigger.Items.IndexOf("-未設定-")); // 初回だけ初期値を削除する
                 }
-                comboBoxTrigger.Items.Add((comboBoxTrigger.SelectedIndex + 1).ToString() + ":" + Trigger.ToString());
+                comboBoxTrigger.Items.Add((comboBoxTrigger.Items.Count + 1).ToString() + ":" + Trigger.ToString());
+                comboBoxTrigger.SelectedIndex = comboBoxTrigger.Items.Count - 1;
             }
             catch (Exception Ex)
             {
@@ -457,6 +454,15 @@ namespace ShutDownTask
                         if (daysOfTheWeek.ToString().IndexOf(DaysOfTheWeek.Thursday.ToString()) != -1) checkBoxThursday.Checked = true;
                         if (daysOfTheWeek.ToString().IndexOf(DaysOfTheWeek.Friday.ToString()) != -1) checkBoxFriday.Checked = true;
                         if (daysOfTheWeek.ToString().IndexOf(DaysOfTheWeek.Saturday.ToString()) != -1) checkBoxSaturday.Checked = true;
+                        // The days not set are cleared after the set ones are ticked, so one box
+                        // stays ticked throughout.
+                        if (daysOfTheWeek.ToString().IndexOf(DaysOfTheWeek.Sunday.ToString()) == -1) checkBoxSunday.Checked = false;
+                        if (daysOfTheWeek.ToString().IndexOf(DaysOfTheWeek.Monday.ToString()) == -1) checkBoxMonday.Checked = false;
+                        if (daysOfTheWeek.ToString().IndexOf(DaysOfTheWeek.Tuesday.ToString()) == -1) checkBoxTuesday.Checked = false;
+                        if (daysOfTheWeek.ToString().IndexOf(DaysOfTheWeek.Wednesday.ToString()) == -1) checkBoxWednesday.Checked = false;
+                        if (daysOfTheWeek.ToString().IndexOf(DaysOfTheWeek.Thursday.ToString()) == -1) checkBoxThursday.Checked = false;
+                        if (daysOfTheWeek.ToString().IndexOf(DaysOfTheWeek.Friday.ToString()) == -1) checkBoxFriday.Checked = false;
+                        if (daysOfTheWeek.ToString().IndexOf(DaysOfTheWeek.Saturday.ToString()) == -1) checkBoxSaturday.Checked = false;
                         numericUpDownWeekly.Value = Trigger.Data.weekly.WeeksInterval;
                         break;
                     case TriggerType.TriggerTypeMonthlyDate:
@@ -932,8 +938,9 @@ namespace ShutDownTask
         {
             // A null Trigger means the list still holds only the placeholder. TriggerEnable is
             // false while SetFromTriggerToForm fills the controls, so this handler cannot reload
-            // the form halfway through.
-            if (Trigger != null) // すでにトリガが作成されている時だけ変更する
+            // the form halfway through. Index -1 (raised on Mono when the selected item is removed
+            // or the list is cleared) selects nothing to load.
+            if (Trigger != null && comboBoxTrigger.SelectedIndex != -1) // すでにトリガが作成されている時だけ変更する
             {
                 if (TriggerEnable == true)
                 {
@@ -1215,7 +1222,7 @@ namespace ShutDownTask
         {
             DaysOfTheWeek daysOfTheWeek;
 
-            if (Task == null)
+            if (Task == null || TriggerEnable == false)
             {
                 return;
             }
@@ -1234,8 +1241,8 @@ namespace ShutDownTask
             if (checkBoxSaturday.Checked) daysOfTheWeek = daysOfTheWeek |= DaysOfTheWeek.Saturday;
             if (checkBoxSunday.Checked) daysOfTheWeek = daysOfTheWeek |= DaysOfTheWeek.Sunday;
 
-            // Any checkbox change, once a task exists and at least one day is checked, rebuilds
-            // the selected trigger slot as a weekly trigger from the current form values.
+            // Any checkbox change, once a task exists, outside a load and with at least one day
+            // checked, rebuilds the selected trigger slot as a weekly trigger from the form values.
             Task.Triggers[comboBoxTrigger.SelectedIndex] = new WeeklyTrigger((short)dateTimePickerTime.Value.Hour, (short)dateTimePickerTime.Value.Minute, daysOfTheWeek, (short)numericUpDownWeekly.Value);
             Trigger = Task.Triggers[comboBoxTrigger.SelectedIndex];
             if (comboBoxTrigger.Items[comboBoxTrigger.SelectedIndex].ToString() != (comboBoxTrigger.SelectedIndex + 1) + ":" + Trigger.ToString())
@@ -1305,9 +1312,8 @@ namespace ShutDownTask
             }
             if (radioButtonSleepWakeUp.Checked == true)
             {
-                // This writes the bare "/sleepwakeup" without "=". A delay value is appended only
-                // when one of the wake-up controls changes, and TaskToForm recognises only the "="
-                // form followed by a number.
+                // The bare "/sleepwakeup" is completed below with "=" and the delay in minutes from
+                // the wake-up controls, the form TaskToForm recognises.
                 Task.Parameters = "/sleepwakeup";
             }
             // Both branches set the same flags and account. Only the visibility of the wake-up
@@ -1329,6 +1335,7 @@ namespace ShutDownTask
                     Task.Flags = TaskFlags.SystemRequired;
                     Task.SetAccountInformation(string.Empty, null);
                     groupBoxWakeUpTime.Visible = true;
+                    numericUpDownDay_ValueChanged(null, EventArgs.Empty);
                     break;
                 default:
                     break;
