@@ -22,7 +22,8 @@ namespace ShutDownTask.Tests
         [Fact]
         public void NewTask_TakesTheFirstFreeName_WithOneRunOnceTriggerNow()
         {
-            DateTime before = DateTime.Now.AddSeconds(-DateTime.Now.Second - 1);
+            DateTime now = DateTime.Now;
+            DateTime before = now.Date + new TimeSpan(now.Hour, now.Minute, 0);
             using (Dialog d = new Dialog())
             {
                 DateTime runTime = d.Form.Trigger.BeginDate + d.Form.Trigger.StartTime;

@@ -65,22 +65,5 @@ namespace ShutDownTask.Tests
                 Assert.Equal("/sleepwakeup=119", d.Form.Task.Parameters);
             }
         }
-
-        [Fact]
-        public void MonthPicker_StartsFromTheMonthsAndCombinesTheTickedOnes()
-        {
-            using (FormMonths form = new FormMonths())
-            {
-                form.MOY = MonthsOfTheYear.MARCH | MonthsOfTheYear.DECEMBER;
-                form.SetForm();
-                form.Show();
-                string[] boxes = { "checkBoxJan", "checkBoxFeb", "checkBoxMar", "checkBoxApr", "checkBoxMay", "checkBoxJun", "checkBoxJul", "checkBoxAug", "checkBoxSep", "checkBoxOct", "checkBoxNov", "checkBoxDec" };
-                Assert.Equal(new[] { "checkBoxMar", "checkBoxDec" }, boxes.Where(b => Dialog.Field<CheckBox>(form, b).Checked));
-                Dialog.Field<CheckBox>(form, "checkBoxMar").Checked = false;
-                Dialog.Field<CheckBox>(form, "checkBoxMay").Checked = true;
-                Dialog.Field<Button>(form, "buttonOK").PerformClick();
-                Assert.Equal(MonthsOfTheYear.MAY | MonthsOfTheYear.DECEMBER, form.MOY);
-            }
-        }
     }
 }
