@@ -100,7 +100,7 @@ namespace TaskScheduler
         /// <summary>A new task, saved only by its Save.</summary>
         public Task CreateTask(string name)
         {
-            string path = Path.Combine(_Folder, name + ".job");
+            string path = TaskPath(name);
             if (File.Exists(path))
             {
                 throw new ArgumentException("A task named " + name + " exists already.", "name");
@@ -111,8 +111,13 @@ namespace TaskScheduler
         /// <summary>The saved task of that name, or null where there is none.</summary>
         public Task OpenTask(string name)
         {
-            string path = Path.Combine(_Folder, name + ".job");
+            string path = TaskPath(name);
             return File.Exists(path) ? Task.Load(path) : null;
+        }
+
+        private string TaskPath(string name)
+        {
+            return Path.Combine(_Folder, name + ".job");
         }
     }
 }
