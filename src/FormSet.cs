@@ -2135,6 +2135,7 @@ namespace ShutDownTask
             // 
             // comboBoxMonthlyInterval02
             // 
+            this.comboBoxMonthlyInterval02.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxMonthlyInterval02.FormattingEnabled = true;
             this.comboBoxMonthlyInterval02.Items.AddRange(new object[] {
             "月曜日",
@@ -2152,6 +2153,7 @@ namespace ShutDownTask
             // 
             // comboBoxMonthlyInterval01
             // 
+            this.comboBoxMonthlyInterval01.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxMonthlyInterval01.FormattingEnabled = true;
             this.comboBoxMonthlyInterval01.Items.AddRange(new object[] {
             "第1",
@@ -2223,6 +2225,7 @@ namespace ShutDownTask
             // 
             // comboBoxTrigger
             // 
+            this.comboBoxTrigger.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxTrigger.DropDownWidth = 320;
             this.comboBoxTrigger.FormattingEnabled = true;
             this.comboBoxTrigger.Location = new System.Drawing.Point(14, 34);
