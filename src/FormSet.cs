@@ -368,12 +368,13 @@ namespace ShutDownTask
         {
             try
             {
-                // The executable path comes from the process's current directory, so the task
-                // points to ShutDownCon.exe in whatever directory this process was started from.
-                Task.ApplicationName = Environment.CurrentDirectory + "\\ShutDownCon.exe";
+                // The executable path and working directory come from this program's own folder,
+                // so the task points to ShutDownCon.exe beside it, whatever directory it was
+                // started from.
+                Task.ApplicationName = Application.StartupPath + "\\ShutDownCon.exe";
                 Task.Comment = "ShutDownTaskの設定";
                 Task.Creator = Environment.UserName;
-                Task.WorkingDirectory = Environment.CurrentDirectory;
+                Task.WorkingDirectory = Application.StartupPath;
                 Task.Priority = System.Diagnostics.ProcessPriorityClass.High;
                 Task.Hidden = false;
                 Task.Flags = TaskFlags.SystemRequired;
@@ -747,7 +748,7 @@ namespace ShutDownTask
                 }
                 int offset = 0;
                 comboBoxTrigger.DropDownWidth = maxWidth + offset;
-                g = null;
+                g.Dispose();
             }
             catch (Exception Ex)
             {
