@@ -189,7 +189,7 @@ namespace ShutDownTask
                 // base "ShutDownTask".
                 if (TaskName == "")
                 {
-                    String defTaskName = "ShutDownTask";
+                    String defTaskName = CV.DefaultTaskName;
                     Tasks tasks = new Tasks();
                     defTaskName = tasks.CreateTaskName(defTaskName);
                     textBoxTaskName.Text = defTaskName;
@@ -371,8 +371,8 @@ namespace ShutDownTask
                 // The executable path and working directory come from this program's own folder,
                 // so the task points to ShutDownCon.exe beside it, whatever directory it was
                 // started from.
-                Task.ApplicationName = Application.StartupPath + "\\ShutDownCon.exe";
-                Task.Comment = "ShutDownTaskの設定";
+                Task.ApplicationName = Application.StartupPath + "\\" + CV.ApplicationName;
+                Task.Comment = CV.Comment;
                 Task.Creator = Environment.UserName;
                 Task.WorkingDirectory = Application.StartupPath;
                 Task.Priority = System.Diagnostics.ProcessPriorityClass.High;
