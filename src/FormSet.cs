@@ -150,8 +150,7 @@ namespace ShutDownTask
                 // Rebuilds the value from its parts to drop seconds and milliseconds, so
                 // 12:34:56.789 becomes 12:34:00. The string "y/M/d H:m:00" is parsed with the
                 // current culture.
-                string s = "";
-                s = dateTimePickerDate.Value.Year.ToString() + "/" +
+                string s = dateTimePickerDate.Value.Year.ToString() + "/" +
                     dateTimePickerDate.Value.Month.ToString() + "/" +
                     dateTimePickerDate.Value.Day.ToString() + " " +
                     dateTimePickerDate.Value.Hour.ToString() + ":" +
@@ -480,8 +479,7 @@ namespace ShutDownTask
                         Unit = 4;
                         radioButtonMonthlyInterval.Checked = true;
                         dateTimePickerDate.Value = Trigger.BeginDate + Trigger.StartTime;
-                        WhichWeek whichWeek = 0;
-                        whichWeek = (WhichWeek)Trigger.Data.monthlyDOW.WhichWeek;
+                        WhichWeek whichWeek = (WhichWeek)Trigger.Data.monthlyDOW.WhichWeek;
                         // The WhichWeek values map to combo indexes 0 to 4 in the same order as
                         // the items "第1" to "最終".
                         switch (whichWeek)
@@ -619,14 +617,13 @@ namespace ShutDownTask
                         break;
                     case 2:
                         daysOfTheWeek = 0;
-                        // "x = x |= flag" has the same effect as "x |= flag".
-                        if (checkBoxMonday.Checked) daysOfTheWeek = daysOfTheWeek |= DaysOfTheWeek.Monday;
-                        if (checkBoxTuesday.Checked) daysOfTheWeek = daysOfTheWeek |= DaysOfTheWeek.Tuesday;
-                        if (checkBoxWednesday.Checked) daysOfTheWeek = daysOfTheWeek |= DaysOfTheWeek.Wednesday;
-                        if (checkBoxThursday.Checked) daysOfTheWeek = daysOfTheWeek |= DaysOfTheWeek.Thursday;
-                        if (checkBoxFriday.Checked) daysOfTheWeek = daysOfTheWeek |= DaysOfTheWeek.Friday;
-                        if (checkBoxSaturday.Checked) daysOfTheWeek = daysOfTheWeek |= DaysOfTheWeek.Saturday;
-                        if (checkBoxSunday.Checked) daysOfTheWeek = daysOfTheWeek |= DaysOfTheWeek.Sunday;
+                        if (checkBoxMonday.Checked) daysOfTheWeek |= DaysOfTheWeek.Monday;
+                        if (checkBoxTuesday.Checked) daysOfTheWeek |= DaysOfTheWeek.Tuesday;
+                        if (checkBoxWednesday.Checked) daysOfTheWeek |= DaysOfTheWeek.Wednesday;
+                        if (checkBoxThursday.Checked) daysOfTheWeek |= DaysOfTheWeek.Thursday;
+                        if (checkBoxFriday.Checked) daysOfTheWeek |= DaysOfTheWeek.Friday;
+                        if (checkBoxSaturday.Checked) daysOfTheWeek |= DaysOfTheWeek.Saturday;
+                        if (checkBoxSunday.Checked) daysOfTheWeek |= DaysOfTheWeek.Sunday;
                         if (_CreateTrigger)
                         {
                             myTask.Triggers.Add(new WeeklyTrigger((short)dateTimePickerTime.Value.Hour, (short)dateTimePickerTime.Value.Minute, daysOfTheWeek, (short)numericUpDownWeekly.Value));
@@ -744,10 +741,9 @@ namespace ShutDownTask
                 int maxWidth = 0;
                 foreach (string str in comboBoxTrigger.Items)
                 {
-                    maxWidth = (int)Math.Max((float)maxWidth, g.MeasureString(str, comboBoxTrigger.Font).Width);
+                    maxWidth = (int)Math.Max(maxWidth, g.MeasureString(str, comboBoxTrigger.Font).Width);
                 }
-                int offset = 0;
-                comboBoxTrigger.DropDownWidth = maxWidth + offset;
+                comboBoxTrigger.DropDownWidth = maxWidth;
                 g.Dispose();
             }
             catch (Exception Ex)
@@ -765,8 +761,7 @@ namespace ShutDownTask
                 return;
             }
 
-            Task mytask = Task;
-            mytask.Save();
+            Task.Save();
             // Clearing the shared static state lets the next dialog start fresh.
             Task = null;
             TriggerList = null;
@@ -792,8 +787,7 @@ namespace ShutDownTask
             }
 
             // Saves and keeps the dialog and its state open for further edits.
-            Task task = Task;
-            task.Save();
+            Task.Save();
         }
 
         private void btn12Hours_Click(object sender, System.EventArgs e)
@@ -886,8 +880,7 @@ namespace ShutDownTask
         {
             // Subtracts the minute's last digit, so it rounds down to a multiple of ten: 47
             // becomes 40 and 5 becomes 0.
-            string _Str = "";
-            _Str = dateTimePickerDate.Value.Minute.ToString();
+            string _Str = dateTimePickerDate.Value.Minute.ToString();
             if (_Str.Length == 2)
             {
                 _Str = _Str.Substring(1, 1);
@@ -1234,13 +1227,13 @@ namespace ShutDownTask
             }
 
             daysOfTheWeek = 0;
-            if (checkBoxMonday.Checked) daysOfTheWeek = daysOfTheWeek |= DaysOfTheWeek.Monday;
-            if (checkBoxTuesday.Checked) daysOfTheWeek = daysOfTheWeek |= DaysOfTheWeek.Tuesday;
-            if (checkBoxWednesday.Checked) daysOfTheWeek = daysOfTheWeek |= DaysOfTheWeek.Wednesday;
-            if (checkBoxThursday.Checked) daysOfTheWeek = daysOfTheWeek |= DaysOfTheWeek.Thursday;
-            if (checkBoxFriday.Checked) daysOfTheWeek = daysOfTheWeek |= DaysOfTheWeek.Friday;
-            if (checkBoxSaturday.Checked) daysOfTheWeek = daysOfTheWeek |= DaysOfTheWeek.Saturday;
-            if (checkBoxSunday.Checked) daysOfTheWeek = daysOfTheWeek |= DaysOfTheWeek.Sunday;
+            if (checkBoxMonday.Checked) daysOfTheWeek |= DaysOfTheWeek.Monday;
+            if (checkBoxTuesday.Checked) daysOfTheWeek |= DaysOfTheWeek.Tuesday;
+            if (checkBoxWednesday.Checked) daysOfTheWeek |= DaysOfTheWeek.Wednesday;
+            if (checkBoxThursday.Checked) daysOfTheWeek |= DaysOfTheWeek.Thursday;
+            if (checkBoxFriday.Checked) daysOfTheWeek |= DaysOfTheWeek.Friday;
+            if (checkBoxSaturday.Checked) daysOfTheWeek |= DaysOfTheWeek.Saturday;
+            if (checkBoxSunday.Checked) daysOfTheWeek |= DaysOfTheWeek.Sunday;
 
             // Any checkbox change, once a task exists, outside a load and with at least one day
             // checked, rebuilds the selected trigger slot as a weekly trigger from the form values.
@@ -1381,9 +1374,7 @@ namespace ShutDownTask
             if (Trigger != null)
             {
                 Trigger clone = (Trigger)Trigger.Clone();
-                TriggerList triggerList = TriggerList;
-                triggerList.Add(clone);
-                TriggerList = triggerList;
+                TriggerList.Add(clone);
                 // The placeholder was removed above, so Items.Count + 1 is the new trigger's
                 // number.
                 comboBoxTrigger.Items.Add((comboBoxTrigger.Items.Count + 1) + ":" + Trigger.ToString());
@@ -1409,9 +1400,7 @@ namespace ShutDownTask
                     return;
                 }
 
-                TriggerList triggerList = TriggerList;
-                triggerList.RemoveAt(comboBoxTrigger.SelectedIndex);
-                TriggerList = triggerList;
+                TriggerList.RemoveAt(comboBoxTrigger.SelectedIndex);
                 // Every label is rebuilt so the numbers stay contiguous after a removal.
                 comboBoxTrigger.Items.Clear();
 
