@@ -391,64 +391,64 @@ namespace ShutDownTask
 
 				if (checkBoxJan.Checked)
 				{
-					// Each ticked box ORs its flag in through int, so the result is the
-					// combination of all ticked months in any order.
-					_MOY = (TaskScheduler.MonthsOfTheYear)(((int)_MOY) | ((int)TaskScheduler.MonthsOfTheYear.JANUARY));
+					// Each ticked box ORs its flag in, so the result is the combination of all
+					// ticked months in any order.
+					_MOY |= TaskScheduler.MonthsOfTheYear.JANUARY;
 				}
 
 				if (checkBoxFeb.Checked)
 				{
-					_MOY = (TaskScheduler.MonthsOfTheYear)(((int)_MOY) | ((int)TaskScheduler.MonthsOfTheYear.FEBRUARY));
+					_MOY |= TaskScheduler.MonthsOfTheYear.FEBRUARY;
 				}
 
 				if (checkBoxMar.Checked)
 				{
-					_MOY = (TaskScheduler.MonthsOfTheYear)(((int)_MOY) | ((int)TaskScheduler.MonthsOfTheYear.MARCH));
+					_MOY |= TaskScheduler.MonthsOfTheYear.MARCH;
 				}
 
 				if (checkBoxApr.Checked)
 				{
-					_MOY = (TaskScheduler.MonthsOfTheYear)(((int)_MOY) | ((int)TaskScheduler.MonthsOfTheYear.APRIL));
+					_MOY |= TaskScheduler.MonthsOfTheYear.APRIL;
 				}
 
 				if (checkBoxMay.Checked)
 				{
-					_MOY = (TaskScheduler.MonthsOfTheYear)(((int)_MOY) | ((int)TaskScheduler.MonthsOfTheYear.MAY));
+					_MOY |= TaskScheduler.MonthsOfTheYear.MAY;
 				}
 
 				if (checkBoxJun.Checked)
 				{
-					_MOY = (TaskScheduler.MonthsOfTheYear)(((int)_MOY) | ((int)TaskScheduler.MonthsOfTheYear.JUNE));
+					_MOY |= TaskScheduler.MonthsOfTheYear.JUNE;
 				}
 
 				if (checkBoxJul.Checked)
 				{
-					_MOY = (TaskScheduler.MonthsOfTheYear)(((int)_MOY) | ((int)TaskScheduler.MonthsOfTheYear.JULY));
+					_MOY |= TaskScheduler.MonthsOfTheYear.JULY;
 				}
 
 				if (checkBoxAug.Checked)
 				{
-					_MOY = (TaskScheduler.MonthsOfTheYear)(((int)_MOY) | ((int)TaskScheduler.MonthsOfTheYear.AUGUST));
+					_MOY |= TaskScheduler.MonthsOfTheYear.AUGUST;
 				}
 
 				if (checkBoxSep.Checked)
 				{
-					_MOY = (TaskScheduler.MonthsOfTheYear)(((int)_MOY) | ((int)TaskScheduler.MonthsOfTheYear.SEPTEMBER));
+					_MOY |= TaskScheduler.MonthsOfTheYear.SEPTEMBER;
 				}
 
 				if (checkBoxOct.Checked)
 				{
-					_MOY = (TaskScheduler.MonthsOfTheYear)(((int)_MOY) | ((int)TaskScheduler.MonthsOfTheYear.OCTOBER));
+					_MOY |= TaskScheduler.MonthsOfTheYear.OCTOBER;
 				}
 
 				if (checkBoxNov.Checked)
 				{
-					_MOY = (TaskScheduler.MonthsOfTheYear)(((int)_MOY) | ((int)TaskScheduler.MonthsOfTheYear.NOVEMBER));
+					_MOY |= TaskScheduler.MonthsOfTheYear.NOVEMBER;
 				}
 
 				if (checkBoxDec.Checked)
 				{
-					_MOY = (TaskScheduler.MonthsOfTheYear)(((int)_MOY) | ((int)TaskScheduler.MonthsOfTheYear.DECEMBER));
+					_MOY |= TaskScheduler.MonthsOfTheYear.DECEMBER;
 				}
 				
 				MOY = _MOY;
