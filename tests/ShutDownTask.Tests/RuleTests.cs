@@ -6,7 +6,7 @@ using Xunit;
 
 namespace ShutDownTask.Tests
 {
-    /// <summary>The rules the jobs rest on.</summary>
+    /// <summary>The rules the dialog rests on.</summary>
     public class RuleTests : TaskFolderTests
     {
         [Fact]

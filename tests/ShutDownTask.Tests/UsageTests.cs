@@ -6,8 +6,8 @@ using Xunit;
 
 namespace ShutDownTask.Tests
 {
-    /// <summary>One test a job of JOBS.md, through FormSet as Program joins it.</summary>
-    public class JobTests : TaskFolderTests
+    /// <summary>What the dialog is used for, one test each, through FormSet as Program joins it.</summary>
+    public class UsageTests : TaskFolderTests
     {
         private static string[] Labels(Dialog d)
         {
